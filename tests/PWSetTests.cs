@@ -77,6 +77,17 @@ namespace PWSet.Tests
             get<TextBox>("textBoxPassverify").Text = verify;
         }
 
+        /// <summary>
+        /// 対象・出力フォルダと正しいパスワードを入力して〔実行〕を押す
+        /// </summary>
+        private void run(string inDir, string outDir)
+        {
+            get<TextBox>("textBoxInFolder").Text = winPath(inDir);
+            get<TextBox>("textBoxOutFolder").Text = winPath(outDir);
+            typePass(validPass, validPass);
+            call("buttonEncrtpt_Click", this, EventArgs.Empty);
+        }
+
         private string log
         {
             get { return get<TextBox>("textBoxMsg").Text; }
@@ -174,11 +185,7 @@ namespace PWSet.Tests
             Directory.CreateDirectory(inDir);
             File.WriteAllText(Path.Combine(inDir, "other.csv"), "a");
             File.WriteAllText(Path.Combine(inDir, "10101-shutoku.txt"), "a");
-            get<TextBox>("textBoxInFolder").Text = winPath(inDir);
-            get<TextBox>("textBoxOutFolder").Text = winPath(dir);
-            typePass(validPass, validPass);
-
-            call("buttonEncrtpt_Click", this, EventArgs.Empty);
+            run(inDir, dir);
 
             Assert.Equal(new[] { "通知" }, captions);
             Assert.Contains("存在しないため", log);
@@ -196,11 +203,7 @@ namespace PWSet.Tests
             Directory.CreateDirectory(deep);
             File.WriteAllText(Path.Combine(inDir, sub, "SHFD0006.CSV"), "a");
             File.WriteAllText(Path.Combine(deep, "KPFD0006.TXT"), "a");
-            get<TextBox>("textBoxInFolder").Text = winPath(inDir);
-            get<TextBox>("textBoxOutFolder").Text = winPath(outDir);
-            typePass(validPass, validPass);
-
-            call("buttonEncrtpt_Click", this, EventArgs.Empty);
+            run(inDir, outDir);
 
             Assert.Equal(new[] { "エラー" }, captions);
             string[] entries = log.Split(new[] { new string('-', 60) }, StringSplitOptions.None);
