@@ -220,10 +220,9 @@ namespace PWSet
                             //対象ファイル追加時のエラー処理
                             try
                             {
-                                Exception ex = new Exception();
                                 if (File.Exists(file) == false)
                                 {
-                                    throw ex;
+                                    throw new Exception();
                                 }
 
                                 //カレントディレクトリを対象ファイルのある場所に移動
